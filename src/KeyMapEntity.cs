@@ -1,0 +1,7 @@
+namespace Contract.MappingsLib
+{
+    public class KeyMapEntity
+    {
+        public int Id { get; set; }
+    }
+}
